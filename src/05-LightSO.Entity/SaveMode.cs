@@ -1,0 +1,4 @@
+namespace LightSO.Entity.Enums
+{
+    public enum SaveMode { Added, Modified }
+}
