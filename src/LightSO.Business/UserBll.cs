@@ -22,7 +22,7 @@ namespace LightSO.Business
         {
             if (info.Id < 1)
             {
-                info.CreateOn = System.DateTime.Now;
+                info.CreateOn = DateTime.Now;
                 info.Save();
             }
             else
